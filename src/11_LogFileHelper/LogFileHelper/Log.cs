@@ -20,7 +20,7 @@ namespace LogHelper
 			string configPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (string)ResourceIdLookup.bSZwuIcYt(92));
 			if (!File.Exists(configPath))
 			{
-				File.WriteAllText(configPath, Properties.Resources.LookupResourceString(), Encoding.UTF8);
+				File.WriteAllText(configPath, Properties.Resources.GetDefaultConfig(), Encoding.UTF8);
 			}
 			XmlConfigurator.Configure(new FileInfo(configPath));
 			Logger = LogManager.GetLogger((string)ResourceIdLookup.bSZwuIcYt(116));

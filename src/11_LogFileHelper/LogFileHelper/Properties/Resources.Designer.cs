@@ -12,7 +12,7 @@ namespace LogHelper.Properties
 	{
 		private static ResourceManager resourceMan;
 
-		private static object resourceCulture;
+		private static CultureInfo resourceCulture;
 
 		internal Resources()
 		{
@@ -33,17 +33,17 @@ namespace LogHelper.Properties
 
 		internal static CultureInfo GetCulture()
 		{
-			return (CultureInfo)resourceCulture;
+			return resourceCulture;
 		}
 
-		internal static void SetCulture(object culture)
+		internal static void SetCulture(CultureInfo culture)
 		{
 			resourceCulture = culture;
 		}
 
-		internal static string LookupResourceString()
+		internal static string GetDefaultConfig()
 		{
-			return LogResources.GetString((string)ResourceIdLookup.bSZwuIcYt(164), (CultureInfo)resourceCulture);
+			return LogResources.GetString((string)ResourceIdLookup.bSZwuIcYt(164), resourceCulture);
 		}
 	}
 }
